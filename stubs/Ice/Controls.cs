@@ -190,7 +190,7 @@ namespace Ice.Lib.Framework
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
-            if (!e.Cancel && view != null && !Rows[e.RowIndex].IsNewRow && view.IsLocked(e.RowIndex, Columns[e.ColumnIndex].DataPropertyName))
+            if (!e.Cancel && view != null && view.IsLocked(e.RowIndex, Columns[e.ColumnIndex].DataPropertyName))
                 e.Cancel = true;
         }
     }

@@ -1,5 +1,6 @@
 // Replacement for the Infragistics grid (UltraWinGrid) on DataGridView: the band's layout hides and
-// orders the bound columns, and BeforeRowInsert and BeforeRowsDeleted can refuse a new or deleted row.
+// orders the bound columns; Insert adds a row and Delete deletes the selected ones, unless
+// BeforeRowInsert or BeforeRowsDeleted refuses it.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -87,6 +88,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid()
         {
             DisplayLayout = new UltraGridLayout();
+            AllowUserToAddRows = false;
         }
 
         public event BeforeRowInsertEventHandler BeforeRowInsert;
@@ -115,27 +117,31 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>Typing into the grid's new row starts an insert, which BeforeRowInsert may refuse.</summary>
-        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        /// <summary>Insert adds a row unless BeforeRowInsert refuses it.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (Rows[e.RowIndex].IsNewRow && BeforeRowInsert != null)
-            {
-                BeforeRowInsertEventArgs args = new BeforeRowInsertEventArgs();
+            base.OnKeyDown(e);
+            if (e.Handled || e.KeyCode != Keys.Insert || DataSource == null)
+                return;
+            BeforeRowInsertEventArgs args = new BeforeRowInsertEventArgs();
+            if (BeforeRowInsert != null)
                 BeforeRowInsert(this, args);
-                e.Cancel = args.Cancel;
-            }
-            base.OnCellBeginEdit(e);
+            if (!args.Cancel)
+                ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
+            e.Handled = true;
         }
 
-        protected override void OnUserDeletingRow(DataGridViewRowCancelEventArgs e)
+        /// <summary>Delete deletes the selected rows unless BeforeRowsDeleted refuses it.</summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            if (BeforeRowsDeleted != null)
+            if (e.KeyCode == Keys.Delete && !IsCurrentCellInEditMode && SelectedRows.Count > 0 && BeforeRowsDeleted != null)
             {
                 BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs();
                 BeforeRowsDeleted(this, args);
-                e.Cancel = args.Cancel;
+                if (args.Cancel)
+                    return true;
             }
-            base.OnUserDeletingRow(e);
+            return base.ProcessDataGridViewKey(e);
         }
     }
 }
