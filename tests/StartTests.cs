@@ -16,6 +16,7 @@ namespace MESMenuMaint.Tests
                 Assert.Equal(new[] { "&File", "&Edit", "&Tools", "&Actions", "&Help" },
                     host.Items("FileMenu").Concat(host.Items("EditMenu")).Concat(host.Items("ToolsMenu")).Concat(host.Items("ActionsMenu")).Concat(host.Items("HelpMenu")).Select(i => i.Text));
                 Assert.Equal("&Save", host.Items("SaveTool").First().Text);
+                Assert.Equal("&Undo", host.Items("UndoTool").First().Text);
                 Assert.True(host.Control<Control>("epiTreeViewPanel1").Visible);
                 Assert.True(host.Control<Control>("mainPanel1").Visible);
                 Assert.Empty(host.Asked);

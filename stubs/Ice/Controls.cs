@@ -127,7 +127,7 @@ namespace Ice.Lib.Framework
     }
 
     /// <summary>A grid over a view: the row picked becomes the view's current row, and a cell that a
-    /// rule locks for its row cannot be edited.</summary>
+    /// rule locks for its row is read-only.</summary>
     public class EpiUltraGrid : UltraGrid, IEpiBound
     {
         private EpiDataView view;
@@ -187,11 +187,13 @@ namespace Ice.Lib.Framework
                 view.Notify(new EpiNotifyArgs(this, CurrentCell.RowIndex, view.Column));
         }
 
-        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        /// <summary>Entering a row makes the cells that a rule locks for it read-only.</summary>
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
         {
-            base.OnCellBeginEdit(e);
-            if (!e.Cancel && view != null && view.IsLocked(e.RowIndex, Columns[e.ColumnIndex].DataPropertyName))
-                e.Cancel = true;
+            base.OnRowEnter(e);
+            if (view != null && e.RowIndex < view.dataView.Count)
+                foreach (DataGridViewCell cell in Rows[e.RowIndex].Cells)
+                    cell.ReadOnly = view.IsLocked(e.RowIndex, cell.OwningColumn.DataPropertyName);
         }
     }
 

@@ -1,7 +1,9 @@
 // Replacement for the Infragistics grid (UltraWinGrid) on DataGridView: the band's layout hides and
-// orders the bound columns; Insert adds a row and Delete deletes the selected ones, unless
+// orders the columns of the bound view; Insert adds a row and Delete deletes the selected ones, unless
 // BeforeRowInsert or BeforeRowsDeleted refuses it.
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -103,18 +105,25 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void EndInit() { }
 
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        /// <summary>Bound to a view, the grid shows the band's columns that are not hidden, in the
+        /// order of their VisiblePosition.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
         {
-            base.OnDataBindingComplete(e);
-            int position = 0;
-            foreach (UltraGridColumn column in DisplayLayout.BandsSerializer.SelectMany(b => b.Columns).OrderBy(c => c.Header.VisiblePosition))
+            DataView data = DataSource as DataView;
+            if (data != null)
             {
-                DataGridViewColumn bound = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.DataPropertyName == column.Key);
-                if (bound == null)
-                    continue;
-                bound.Visible = !column.Hidden;
-                bound.DisplayIndex = position++;
+                AutoGenerateColumns = false;
+                Columns.Clear();
+                foreach (UltraGridColumn column in DisplayLayout.BandsSerializer.SelectMany(b => b.Columns).OrderBy(c => c.Header.VisiblePosition))
+                {
+                    if (column.Hidden || !data.Table.Columns.Contains(column.Key))
+                        continue;
+                    DataGridViewColumn shown = data.Table.Columns[column.Key].DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    shown.Name = shown.DataPropertyName = shown.HeaderText = column.Key;
+                    Columns.Add(shown);
+                }
             }
+            base.OnDataSourceChanged(e);
         }
 
         /// <summary>Insert adds a row unless BeforeRowInsert refuses it.</summary>

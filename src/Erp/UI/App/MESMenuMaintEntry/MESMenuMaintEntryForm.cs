@@ -513,7 +513,7 @@ namespace Erp.UI.App.MESMenuMaintEntry
             popupMenuTool17.ForceApplyResources = "SharedPropsInternal";
             popupMenuTool18.DropDownArrowStyle = Infragistics.Win.UltraWinToolbars.DropDownArrowStyle.SplitButtonDisplay;
             popupMenuTool18.SharedPropsInternal.Visible = false;
-            resources.ApplyResources(buttonTool45.SharedPropsInternal, "buttonTool44.SharedPropsInternal");
+            resources.ApplyResources(buttonTool45.SharedPropsInternal, "buttonTool45.SharedPropsInternal");
             buttonTool45.SharedPropsInternal.Shortcut = System.Windows.Forms.Shortcut.CtrlZ;
             buttonTool45.ForceApplyResources = "SharedPropsInternal";
             resources.ApplyResources(buttonTool46.SharedPropsInternal, "buttonTool46.SharedPropsInternal");
