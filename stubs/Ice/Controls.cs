@@ -54,8 +54,7 @@ namespace Ice.Lib.Framework
         {
             this.view = view;
             this.column = column;
-            view.Notified += delegate { Follow(); };
-            Follow();
+            view.Follow(Follow);
         }
 
         private void Follow()
@@ -89,8 +88,7 @@ namespace Ice.Lib.Framework
         {
             this.view = view;
             this.column = column;
-            view.Notified += delegate { Follow(); };
-            Follow();
+            view.Follow(Follow);
         }
 
         private void Follow()
@@ -152,13 +150,17 @@ namespace Ice.Lib.Framework
             this.view = view;
             DataMember = "";
             DataSource = view.dataView;
-            view.Notified += delegate { Follow(); };
-            Follow();
+            view.Follow(Follow);
+        }
+
+        private DataGridViewColumn FirstVisibleColumn
+        {
+            get { return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault(); }
         }
 
         public void FocusFirstVisibleColumn()
         {
-            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            DataGridViewColumn first = FirstVisibleColumn;
             if (first != null && CurrentCell != null)
                 CurrentCell = Rows[CurrentCell.RowIndex].Cells[first.Index];
             Focus();
@@ -166,7 +168,7 @@ namespace Ice.Lib.Framework
 
         private void Follow()
         {
-            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            DataGridViewColumn first = FirstVisibleColumn;
             if (first == null || view.Row < 0 || view.Row >= view.dataView.Count || (CurrentCell != null && CurrentCell.RowIndex == view.Row))
                 return;
             following = true;

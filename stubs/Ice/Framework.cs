@@ -205,6 +205,13 @@ namespace Ice.Lib.Framework
             get { return Row >= 0 && Row < dataView.Count ? dataView[Row].Row : null; }
         }
 
+        /// <summary>Runs follow now and each time the current row is notified.</summary>
+        internal void Follow(Action follow)
+        {
+            Notified += delegate { follow(); };
+            follow();
+        }
+
         public void AddRowRule(RowRule rule)
         {
             rules.Add(rule);
