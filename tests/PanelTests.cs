@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Erp.UI.App.MESMenuMaintEntry;
@@ -94,6 +95,55 @@ namespace MESMenuMaint.Tests
                 Host.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(rows, host.View.dataView.Table.Rows.Count);
                 Assert.Equal(rows, host.View.dataView.Count);
+            }
+        }
+
+        /// <summary>Shows the List tab and clicks the middle of a grid cell (row -1: the header) as the mouse does.</summary>
+        private static EpiUltraGrid ClickGrid(Host host, string column, int row)
+        {
+            MainPanel main = host.Control<MainPanel>("mainPanel1");
+            ((TabControl)main.listPanel1.Parent.Parent).SelectedIndex = 1;
+            Application.DoEvents();
+            EpiUltraGrid grid = host.Control<EpiUltraGrid>("grdList");
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                Host.Call(grid, step, mouse);
+            Application.DoEvents();
+            return grid;
+        }
+
+        [Fact]
+        public void AGridCheckClickIsSavedBySaveAndDroppedByUndo()
+        {
+            using (Host host = new Host())
+            {
+                host.Open();
+                int start = RowOf(host, "MESSTART");
+                EpiUltraGrid grid = ClickGrid(host, "Hidden", start);
+                Assert.True((bool)host.View.dataView[start]["Hidden"]);
+                host.Click("UndoTool");
+                Assert.Equal(false, grid.Rows[start].Cells["Hidden"].EditedFormattedValue);
+                Assert.Null(host.View.dataView.Table.GetChanges());
+
+                ClickGrid(host, "Hidden", start);
+                host.Click("SaveTool");
+                Assert.True((bool)host.Xml.Root.Elements("MESMenu").Single(r => (int)r.Element("MESMenuID") == 3).Element("Hidden"));
+            }
+        }
+
+        [Fact]
+        public void SortingTheGridKeepsTheCurrentRecord()
+        {
+            using (Host host = new Host())
+            {
+                host.Open();
+                host.View.Notify(new EpiNotifyArgs(host, RowOf(host, "MESPROD"), 0));
+                EpiUltraGrid grid = ClickGrid(host, "MenuID", -1);
+                Assert.Equal("[MenuID]", host.View.dataView.Sort);
+                Assert.Equal(RowOf(host, "MESPROD"), host.View.Row);
+                Assert.Equal(host.View.Row, grid.CurrentCell.RowIndex);
+                Assert.Equal("MESPROD", host.Control<TextBox>("txtMenuID").Text);
             }
         }
 

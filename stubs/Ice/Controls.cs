@@ -189,6 +189,32 @@ namespace Ice.Lib.Framework
                 view.Notify(new EpiNotifyArgs(this, CurrentCell.RowIndex, view.Column));
         }
 
+        /// <summary>A click on a check cell writes the new value into the row at once, as a Detail
+        /// check box does, so that Save, Undo and closing see it.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (view != null && CurrentCell is DataGridViewCheckBoxCell && IsCurrentCellInEditMode && EndEdit())
+                BindingContext[DataSource, DataMember].EndCurrentEdit();
+        }
+
+        /// <summary>Sorting keeps the same record current.</summary>
+        public override void Sort(DataGridViewColumn column, ListSortDirection direction)
+        {
+            DataRow current = view == null ? null : view.CurrentDataRow;
+            following = true;
+            try
+            {
+                base.Sort(column, direction);
+            }
+            finally
+            {
+                following = false;
+            }
+            if (current != null)
+                view.Notify(new EpiNotifyArgs(this, Enumerable.Range(0, view.dataView.Count).First(i => view.dataView[i].Row == current), view.Column));
+        }
+
         /// <summary>Entering a row makes the cells that a rule locks for it read-only.</summary>
         protected override void OnRowEnter(DataGridViewCellEventArgs e)
         {
