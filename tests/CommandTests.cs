@@ -68,6 +68,7 @@ namespace MESMenuMaint.Tests
                 host.Open();
                 Toggle(host, "MESService");
                 Tree(host).SelectedNode = Node(host, "Material");
+                Assert.Same(Node(host, "Material"), Tree(host).SelectedNode);
                 Assert.False(Stored(host, 1, "MESService"));
                 Assert.Equal("MESMTL", host.Control<TextBox>("txtMenuID").Text);
                 Assert.Equal("MESMTL", host.View.dataView[host.View.Row]["MenuID"]);

@@ -88,6 +88,8 @@ namespace MESMenuMaint.Tests
                 grid.EndEdit();
                 grid.CurrentCell = grid.Rows[start].Cells["PCIDInbound"];
                 Assert.False(grid.BeginEdit(false));
+                grid.CurrentCell = grid.Rows[start].Cells["MenuID"];    // the server does not store it
+                Assert.False(grid.BeginEdit(false));
 
                 int rows = host.View.dataView.Count;
                 Host.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Insert));

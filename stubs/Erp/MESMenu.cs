@@ -33,6 +33,9 @@ namespace Erp.BO
             DataTable table = Tables.Add("MESMenu");
             foreach (string column in "Company MESMenuID:i ParentMESMenuID:i MenuType Seq:i MenuID MenuDesc Hidden:b SystemFlag:b SysRevID:l SysRowID:g MESMaterialHandler:b MESSupervisor:b MESShipping:b MESProduction:b MESService:b PCIDInbound:b PCIDOutbound:b PCIDInventory:b PCIDManufacturing:b PCIDQuality:b CurrentEmpAllowed:b TranslateMenuDesc DisableRow:b EnablePackageControl:b BitFlag:i RowMod".Split(' '))
                 AddColumn(table, column);
+            // Only the stored flags can be changed; the server keeps no other column.
+            foreach (DataColumn column in table.Columns)
+                column.ReadOnly = !StoredFlags.Contains(column.ColumnName);
         }
 
         public DataTable MESMenu

@@ -124,8 +124,8 @@ namespace Ice.Lib.Framework
         public void EndInit() { }
     }
 
-    /// <summary>A grid over a view: the row picked becomes the view's current row, and a cell that a
-    /// rule locks for its row is read-only.</summary>
+    /// <summary>A grid over a view: the row picked becomes the view's current row, and a cell of a
+    /// read-only column, or that a rule locks for its row, is read-only.</summary>
     public class EpiUltraGrid : UltraGrid, IEpiBound
     {
         private EpiDataView view;
@@ -215,13 +215,14 @@ namespace Ice.Lib.Framework
                 view.Notify(new EpiNotifyArgs(this, Enumerable.Range(0, view.dataView.Count).First(i => view.dataView[i].Row == current), view.Column));
         }
 
-        /// <summary>Entering a row makes the cells that a rule locks for it read-only.</summary>
+        /// <summary>Entering a row makes the cells of read-only columns, and those that a rule locks
+        /// for it, read-only.</summary>
         protected override void OnRowEnter(DataGridViewCellEventArgs e)
         {
             base.OnRowEnter(e);
             if (view != null && e.RowIndex < view.dataView.Count)
                 foreach (DataGridViewCell cell in Rows[e.RowIndex].Cells)
-                    cell.ReadOnly = view.IsLocked(e.RowIndex, cell.OwningColumn.DataPropertyName);
+                    cell.ReadOnly = view.dataView.Table.Columns[cell.OwningColumn.DataPropertyName].ReadOnly || view.IsLocked(e.RowIndex, cell.OwningColumn.DataPropertyName);
         }
     }
 

@@ -108,7 +108,7 @@ namespace Ice.Lib.Framework.JobLib
                 bindings = value;
                 foreach (MethodTreeBinding binding in bindings)
                 {
-                    binding.View.dataView.ListChanged += (s, e) => reloaded |= e.ListChangedType != ListChangedType.ItemChanged;
+                    binding.View.dataView.ListChanged += (s, e) => reloaded |= e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted;
                     binding.View.Notified += delegate { if (reloaded) Build(); };
                 }
                 Build();
