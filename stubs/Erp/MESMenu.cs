@@ -87,8 +87,7 @@ namespace Erp.Adapters
 
         public bool CheckMESMenuInitializedStatus()
         {
-            DataSet data = Load();
-            return CompanyRows(data).Any();
+            return CompanyRows(Load()).Any();
         }
 
         /// <summary>Rebuilds the company's rows from the base menu: every role sees every entry, none is

@@ -136,7 +136,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (BeforeRowInsert != null)
                 BeforeRowInsert(this, args);
             if (!args.Cancel)
-                ((CurrencyManager)BindingContext[DataSource, DataMember]).AddNew();
+                BindingContext[DataSource, DataMember].AddNew();
             e.Handled = true;
         }
 
