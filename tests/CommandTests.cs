@@ -32,16 +32,6 @@ namespace MESMenuMaint.Tests
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes))).ToArray();
         }
 
-        private static bool Stored(Host host, int id, string flag)
-        {
-            return (bool)host.Xml.Root.Elements("MESMenu").Single(r => (int)r.Element("MESMenuID") == id).Element(flag);
-        }
-
-        private static void Toggle(Host host, string flag)
-        {
-            Host.Call(host.Control<CheckBox>("chk" + flag), "OnClick", EventArgs.Empty);
-        }
-
         [Fact]
         public void TreeShowsTheMenuBySeqAndIsRebuiltOnReload()
         {
@@ -66,10 +56,10 @@ namespace MESMenuMaint.Tests
             using (Host host = new Host())
             {
                 host.Open();
-                Toggle(host, "MESService");
+                host.Toggle("MESService");
                 Tree(host).SelectedNode = Node(host, "Material");
                 Assert.Same(Node(host, "Material"), Tree(host).SelectedNode);
-                Assert.False(Stored(host, 1, "MESService"));
+                Assert.False(host.Stored(1, "MESService"));
                 Assert.Equal("MESMTL", host.Control<TextBox>("txtMenuID").Text);
                 Assert.Equal("MESMTL", host.View.dataView[host.View.Row]["MenuID"]);
             }
@@ -81,14 +71,14 @@ namespace MESMenuMaint.Tests
             using (Host host = new Host())
             {
                 host.Open();
-                Toggle(host, "MESSupervisor");
+                host.Toggle("MESSupervisor");
                 host.Click("SaveTool");
-                Assert.False(Stored(host, 1, "MESSupervisor"));
+                Assert.False(host.Stored(1, "MESSupervisor"));
                 Assert.Null(host.View.dataView.Table.GetChanges());
 
                 host.Edit("MESMenu", 1, "MESSupervisor", "true");
                 host.Click("SaveTool");
-                Assert.True(Stored(host, 1, "MESSupervisor"));
+                Assert.True(host.Stored(1, "MESSupervisor"));
             }
         }
 
@@ -98,7 +88,7 @@ namespace MESMenuMaint.Tests
             using (Host host = new Host())
             {
                 host.Open();
-                Toggle(host, "MESProduction");
+                host.Toggle("MESProduction");
                 Assert.False(host.Control<CheckBox>("chkMESProduction").Checked);
                 host.Click("UndoTool");
                 Assert.True(host.Control<CheckBox>("chkMESProduction").Checked);
@@ -129,7 +119,7 @@ namespace MESMenuMaint.Tests
                 host.Open();
                 host.Click("ResetMESMenuSecurityTool");
                 Assert.Equal("Reset MES Menu Security: This resets the security of every MES menu entry to the defaults. Continue?", host.Asked.Single());
-                Assert.True(Stored(host, 1, "MESShipping"));
+                Assert.True(host.Stored(1, "MESShipping"));
                 Assert.True(host.Control<CheckBox>("chkMESShipping").Checked);
             }
         }
@@ -140,10 +130,10 @@ namespace MESMenuMaint.Tests
             using (Host host = new Host())
             {
                 host.Open();
-                Toggle(host, "MESService");
+                host.Toggle("MESService");
                 host.Click("ExitTool");
                 Assert.False(host.Form.Visible);
-                Assert.False(Stored(host, 1, "MESService"));
+                Assert.False(host.Stored(1, "MESService"));
             }
         }
 
@@ -168,7 +158,7 @@ namespace MESMenuMaint.Tests
             {
                 host.Open();
                 Tree(host).SelectedNode = Node(host, "Production");
-                Toggle(host, "MESService");
+                host.Toggle("MESService");
                 XDocument doc = host.Xml;
                 doc.Root.Elements("MESMenu").Remove();
                 doc.Save(host.File);

@@ -60,6 +60,18 @@ namespace MESMenuMaint.Tests
             doc.Save(File);
         }
 
+        /// <summary>The flag that the file holds for the company's row whose MESMenuID is id.</summary>
+        public bool Stored(int id, string flag)
+        {
+            return (bool)Xml.Root.Elements("MESMenu").Single(r => (int)r.Element("MESMenuID") == id).Element(flag);
+        }
+
+        /// <summary>Clicks the Detail check box of the flag.</summary>
+        public void Toggle(string flag)
+        {
+            Call(Control<CheckBox>("chk" + flag), "OnClick", EventArgs.Empty);
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);

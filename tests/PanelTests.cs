@@ -31,7 +31,7 @@ namespace MESMenuMaint.Tests
                 Assert.All(Roles, r => Assert.True(host.Control<CheckBox>("chk" + r).Checked));
                 Assert.All(Pcid.Concat(new[] { "Hidden" }), r => Assert.False(host.Control<CheckBox>("chk" + r).Checked));
 
-                Host.Call(host.Control<CheckBox>("chkMESShipping"), "OnClick", EventArgs.Empty);
+                host.Toggle("MESShipping");
                 DataRow row = host.View.dataView[0].Row;
                 Assert.False((bool)row["MESShipping"]);
                 Assert.Equal(DataRowState.Modified, row.RowState);
@@ -130,7 +130,7 @@ namespace MESMenuMaint.Tests
 
                 ClickGrid(host, "Hidden", start);
                 host.Click("SaveTool");
-                Assert.True((bool)host.Xml.Root.Elements("MESMenu").Single(r => (int)r.Element("MESMenuID") == 3).Element("Hidden"));
+                Assert.True(host.Stored(3, "Hidden"));
             }
         }
 
@@ -155,7 +155,7 @@ namespace MESMenuMaint.Tests
             using (Host host = new Host())
             {
                 host.Open();
-                Host.Call(host.Control<CheckBox>("chkMESService"), "OnClick", EventArgs.Empty);
+                host.Toggle("MESService");
                 Host.Call(host.Control<EpiUltraGrid>("grdList"), "OnKeyDown", new KeyEventArgs(Keys.Escape));
                 Assert.Null(host.View.dataView.Table.GetChanges());
                 Assert.True(host.Control<CheckBox>("chkMESService").Checked);
